@@ -33,14 +33,34 @@ namespace SqlSugar
             return new SugarQueryable<T>(this);
         }
 
-        public SugarInsertable<T> Insertable<T>(T model)
+        /// <summary>An INSERT of every mapped column, keys included.</summary>
+        public SugarCommand Insertable<T>(T model)
         {
-            return new SugarInsertable<T>(this, model);
+            EntityMap map = EntityMap.Of(typeof(T));
+            List<object> values = map.Columns.Select(c => c.Property.GetValue(model)).ToList();
+            string sql = "INSERT INTO " + EntityMap.Quote(map.Table)
+                + " (" + string.Join(", ", map.Columns.Select(c => EntityMap.Quote(c.Column))) + ")"
+                + " VALUES (" + string.Join(", ", values.Select((v, i) => "@p" + i)) + ")";
+            return new SugarCommand(this, sql, values);
         }
 
-        public SugarUpdateable<T> Updateable<T>(T model)
+        /// <summary>An UPDATE of every non-key column of the row whose key columns all match.</summary>
+        public SugarCommand Updateable<T>(T model)
         {
-            return new SugarUpdateable<T>(this, model);
+            EntityMap map = EntityMap.Of(typeof(T));
+            if (!map.Columns.Any(c => c.IsKey))
+            {
+                throw new InvalidOperationException(map.Table + " has no primary key to update by.");
+            }
+            var values = new List<object>();
+            Func<ColumnMap, string> assign = c =>
+            {
+                values.Add(c.Property.GetValue(model));
+                return EntityMap.Quote(c.Column) + " = @p" + (values.Count - 1);
+            };
+            string set = string.Join(", ", map.Columns.Where(c => !c.IsKey).Select(assign).ToList());
+            string where = string.Join(" AND ", map.Columns.Where(c => c.IsKey).Select(assign).ToList());
+            return new SugarCommand(this, "UPDATE " + EntityMap.Quote(map.Table) + " SET " + set + " WHERE " + where, values);
         }
 
         internal TResult Run<TResult>(string sql, List<object> values, Func<MySqlCommand, TResult> execute)
@@ -234,58 +254,24 @@ namespace SqlSugar
         }
     }
 
-    public class SugarInsertable<T>
+    /// <summary>An INSERT or UPDATE built by the client, run by ExecuteCommand.</summary>
+    public class SugarCommand
     {
         private readonly SqlSugarClient _client;
-        private readonly T _model;
+        private readonly string _sql;
+        private readonly List<object> _values;
 
-        internal SugarInsertable(SqlSugarClient client, T model)
+        internal SugarCommand(SqlSugarClient client, string sql, List<object> values)
         {
             _client = client;
-            _model = model;
+            _sql = sql;
+            _values = values;
         }
 
-        /// <summary>Inserts every mapped column, keys included, and returns the rows affected.</summary>
+        /// <summary>Returns the rows affected; for an UPDATE, the rows matched.</summary>
         public int ExecuteCommand()
         {
-            EntityMap map = EntityMap.Of(typeof(T));
-            List<object> values = map.Columns.Select(c => c.Property.GetValue(_model)).ToList();
-            string sql = "INSERT INTO " + EntityMap.Quote(map.Table)
-                + " (" + string.Join(", ", map.Columns.Select(c => EntityMap.Quote(c.Column))) + ")"
-                + " VALUES (" + string.Join(", ", values.Select((v, i) => "@p" + i)) + ")";
-            return _client.Run(sql, values, command => command.ExecuteNonQuery());
-        }
-    }
-
-    public class SugarUpdateable<T>
-    {
-        private readonly SqlSugarClient _client;
-        private readonly T _model;
-
-        internal SugarUpdateable(SqlSugarClient client, T model)
-        {
-            _client = client;
-            _model = model;
-        }
-
-        /// <summary>Updates every non-key column of the row whose key columns all match, and returns the rows matched.</summary>
-        public int ExecuteCommand()
-        {
-            EntityMap map = EntityMap.Of(typeof(T));
-            if (!map.Columns.Any(c => c.IsKey))
-            {
-                throw new InvalidOperationException(map.Table + " has no primary key to update by.");
-            }
-            var values = new List<object>();
-            Func<ColumnMap, string> assign = c =>
-            {
-                values.Add(c.Property.GetValue(_model));
-                return EntityMap.Quote(c.Column) + " = @p" + (values.Count - 1);
-            };
-            string set = string.Join(", ", map.Columns.Where(c => !c.IsKey).Select(assign).ToList());
-            string where = string.Join(" AND ", map.Columns.Where(c => c.IsKey).Select(assign).ToList());
-            string sql = "UPDATE " + EntityMap.Quote(map.Table) + " SET " + set + " WHERE " + where;
-            return _client.Run(sql, values, command => command.ExecuteNonQuery());
+            return _client.Run(_sql, _values, command => command.ExecuteNonQuery());
         }
     }
 }
