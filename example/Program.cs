@@ -19,7 +19,7 @@ namespace Example
                 db.Insertable(new Labware { labware_id = "lw-1", labware_name = "Plate 96", number_row = 8, number_column = 12 }).ExecuteCommand();
                 db.Insertable(new Labware { labware_id = "lw-2", labware_name = "Plate 384", number_row = 16, number_column = 24 }).ExecuteCommand();
             }
-            Console.WriteLine("Software in use: " + SoftwareInformationDB.Get(1).software_name);
+            Console.WriteLine("Software in use: " + SoftwareInformationDB.Get((int)IsAvailableEnum.Yes).software_name);
             Console.WriteLine("Labware: " + string.Join(", ", LabwareDB.Get().Select(l => l.labware_name)));
             Labware plate = LabwareDB.Get("Plate 384");
             Console.WriteLine("Plate 384 grid: " + plate.number_row + " x " + plate.number_column);

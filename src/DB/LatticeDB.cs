@@ -33,9 +33,9 @@ namespace DataRWDalDrive.DB
         {
             using (SqlSugarClient db = BaseDB.GetInstance())
             {
-                // The active configuration is always read from software information record 1, not
-                // from a caller-supplied ID.
-                SoftwareInformation model_SoftwareInformation = SoftwareInformationDB.Get(1);//数据库读取软件模型表
+                // The active configuration is the software information row whose is_available is
+                // Yes, not one chosen by a caller-supplied ID.
+                SoftwareInformation model_SoftwareInformation = SoftwareInformationDB.Get((int)IsAvailableEnum.Yes);//数据库读取软件模型表
                 // Only lattices belonging to that configuration are returned; other
                 // configurations' rows are filtered out.
                 List<Lattice> modelList = db.Queryable<Lattice>().Where(c => c.software_information_id.Equals(model_SoftwareInformation.software_information_id)).ToList();

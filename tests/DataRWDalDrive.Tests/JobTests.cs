@@ -37,7 +37,7 @@ namespace DataRWDalDrive.Tests
         [Fact]
         public void SoftwareInformationGetReturnsTheRowWithThatFlag()
         {
-            SoftwareInformation software = SoftwareInformationDB.Get(1);
+            SoftwareInformation software = SoftwareInformationDB.Get((int)IsAvailableEnum.Yes);
 
             Assert.Equal(SoftwareRows.Active, software.software_information_id);
             Assert.Equal("Deck A", software.software_name);
