@@ -32,8 +32,7 @@ namespace DataRWDalDrive.DB
             using (SqlSugarClient db = BaseDB.GetInstance())
             {
                 // Loads every board type with no filter, to fill a selection list.
-                List <Labware> list = db.Queryable<Labware>().ToList();
-                return list;
+                return db.Queryable<Labware>().ToList();
             }
         }
 

@@ -38,8 +38,7 @@ namespace DataRWDalDrive.DB
                 SoftwareInformation model_SoftwareInformation = SoftwareInformationDB.Get((int)IsAvailableEnum.Yes);//数据库读取软件模型表
                 // Only lattices belonging to that configuration are returned; other
                 // configurations' rows are filtered out.
-                List<Lattice> modelList = db.Queryable<Lattice>().Where(c => c.software_information_id.Equals(model_SoftwareInformation.software_information_id)).ToList();
-                return modelList;
+                return db.Queryable<Lattice>().Where(c => c.software_information_id.Equals(model_SoftwareInformation.software_information_id)).ToList();
             }
         }
 
@@ -52,8 +51,7 @@ namespace DataRWDalDrive.DB
         {
             using (SqlSugarClient db = BaseDB.GetInstance())
             {
-                List<Lattice> modelList = db.Queryable<Lattice>().Where(c => c.software_information_id.Equals(software_information_id)).ToList();
-                return modelList;
+                return db.Queryable<Lattice>().Where(c => c.software_information_id.Equals(software_information_id)).ToList();
             }
         }
 
@@ -64,8 +62,7 @@ namespace DataRWDalDrive.DB
         {
             using (SqlSugarClient db = BaseDB.GetInstance())
             {
-                int result = db.Insertable(model).ExecuteCommand();
-                return result;
+                return db.Insertable(model).ExecuteCommand();
             }
         }
 
@@ -79,8 +76,7 @@ namespace DataRWDalDrive.DB
             {
                 // The maximum is read without a lock, so two callers can get the same value before
                 // either inserts.
-                int maxID = db.Queryable<Lattice>().Max(p => p.lattice_id);
-                return maxID;
+                return db.Queryable<Lattice>().Max(p => p.lattice_id);
             }
         }
     }
