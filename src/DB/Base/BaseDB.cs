@@ -8,7 +8,7 @@ namespace DataRWDalDrive.DB.Base
 {
     public class BaseDB
     {
-        #region SQLsgar相关
+        #region SqlSugar相关
         /// <summary>
         /// Read once from the "connStr" app setting when the class is first used, so a changed
         /// config needs a restart.

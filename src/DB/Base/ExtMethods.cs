@@ -20,7 +20,7 @@ namespace DataRWDalDrive.DB.Base
         {
             get
             {
-                List<SqlFuncExternal> expMthods = new List<SqlFuncExternal>()
+                List<SqlFuncExternal> expMethods = new List<SqlFuncExternal>()
                 {
                     new SqlFuncExternal
                     {
@@ -406,7 +406,7 @@ namespace DataRWDalDrive.DB.Base
                         }
                     },
                 };
-                return expMthods;
+                return expMethods;
             }
         }
     }
